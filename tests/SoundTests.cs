@@ -45,10 +45,14 @@ public class SoundTests {
         Xunit.Assert.True(Global._p_CheckIfMusicPlaying());
         var first = SoundScene.Live("globalsound_m")[0];
         Xunit.Assert.True(first.volume < 0.01f);
-        UnityEngine.Engine.Run(4.1f);
+        UnityEngine.Engine.Run(2);
+        Xunit.Assert.InRange(first.volume, 0.35f, 0.45f);
+        UnityEngine.Engine.Run(2.1f);
         Xunit.Assert.Equal(0.8f, first.volume);
         Global._playMusic("music_b");
-        UnityEngine.Engine.Run(4.1f);
+        UnityEngine.Engine.Run(3);
+        Xunit.Assert.Equal(2, SoundScene.Live("globalsound_m").Count);
+        UnityEngine.Engine.Run(1.1f);
         var live = SoundScene.Live("globalsound_m");
         Xunit.Assert.Equal("music_b", Xunit.Assert.Single(live).clip.name);
         Xunit.Assert.Equal(0.8f, live[0].volume);
