@@ -143,10 +143,6 @@ namespace UnityEngine {
         }
         public override string name {
             get { return gameObject.name; }
-            set { gameObject.name = value; }
-        }
-        public UnityEngine.Component GetComponent(System.Type type) {
-            return gameObject.GetComponent(type);
         }
         internal UnityEngine.Component Copy() {
             return (UnityEngine.Component)MemberwiseClone();
@@ -411,7 +407,7 @@ namespace UnityEngine {
         internal static void DestroyLater(UnityEngine.Object obj, float t) {
             destroys.Add(new System.Collections.Generic.KeyValuePair<UnityEngine.Object, int>(obj, frame + FramesIn(t)));
         }
-        private static int FramesIn(float seconds) {
+        internal static int FramesIn(float seconds) {
             return (int)System.Math.Round(seconds / UnityEngine.Time.deltaTime);
         }
         /// <summary>

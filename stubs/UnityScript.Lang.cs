@@ -29,7 +29,6 @@ namespace UnityScript.Lang {
         }
         public object this[int index] {
             get { return items[index]; }
-            set { items[index] = value; }
         }
         public System.Collections.IEnumerator GetEnumerator() {
             return items.GetEnumerator();

@@ -14,18 +14,15 @@ public class iTween : UnityEngine.MonoBehaviour {
         target.AddComponent<iTween>().StartCoroutine(Move(target.transform, end, System.Convert.ToSingle(args["time"]), System.Convert.ToSingle(args["delay"])));
     }
     private static System.Collections.IEnumerator Move(UnityEngine.Transform moved, UnityEngine.Vector3 end, float time, float delay) {
-        for (int waited = 0; waited < FramesIn(delay); waited++) {
+        for (int waited = 0; waited < UnityEngine.Engine.FramesIn(delay); waited++) {
             yield return null;
         }
         UnityEngine.Vector3 start = moved.position;
-        int frames = System.Math.Max(1, FramesIn(time));
+        int frames = System.Math.Max(1, UnityEngine.Engine.FramesIn(time));
         for (int frame = 1; frame <= frames; frame++) {
             yield return null;
             float t = frame / (float)frames;
             moved.position = new UnityEngine.Vector3(UnityEngine.Mathf.Lerp(start.x, end.x, t), UnityEngine.Mathf.Lerp(start.y, end.y, t), UnityEngine.Mathf.Lerp(start.z, end.z, t));
         }
-    }
-    private static int FramesIn(float seconds) {
-        return (int)System.Math.Round(seconds / UnityEngine.Time.deltaTime);
     }
 }
