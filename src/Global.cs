@@ -2899,20 +2899,20 @@ public class Global {
         UnityEngine.GUI.Label(new UnityEngine.Rect(rct.x, rct.y, rct.width, rct.height), stext, front);
     }
     /// <summary>
-    /// Styles are cached by image name only. A later call with the same image but another size
-    /// returns the first style with its first size. The texture comes from the gass bundle, which
-    /// must be loaded first.
+    /// Styles are cached by image name and size, so the same image at another size gets its own
+    /// style. The texture comes from the gass bundle, which must be loaded first.
     /// </summary>
     public static UnityEngine.GUIStyle generate_CommonStyles(string img, int sideW, int sideH) {
-        if (!(_commonStyles_store.ContainsKey(img))) {
+        string _styleKey = img + "|" + sideW + "x" + sideH;
+        if (!(_commonStyles_store.ContainsKey(_styleKey))) {
             var _style = new UnityEngine.GUIStyle();
             _style.stretchWidth = false;
             _style.fixedWidth = sideW;
             _style.fixedHeight = sideH;
             _style.normal.background = gass.Load(img) as UnityEngine.Texture2D;
-            _commonStyles_store.Add(img, _style);
+            _commonStyles_store.Add(_styleKey, _style);
         }
-        return (_commonStyles_store[(img)] as UnityEngine.GUIStyle);
+        return (_commonStyles_store[(_styleKey)] as UnityEngine.GUIStyle);
     }
     public static UnityEngine.GUIStyle getCommonIconStyle(string icon, int side) {
         return generate_CommonStyles(icon, side, side);
@@ -2985,8 +2985,7 @@ public class Global {
     /// <summary>
     /// Formats a duration with two-digit fields. For example, 3725 seconds with ":" gives
     /// "01:02:05". Days appear only when above zero, so 90061 seconds gives "01:01:01:01". With
-    /// isJustMinutes, days and hours are dropped without being folded into minutes, so 3725 gives
-    /// "02:05".
+    /// isJustMinutes, days and hours are folded into the minutes, so 3725 gives "62:05".
     /// </summary>
     public static string seconds2DHMS(int nSeconds, string sep, bool isJustMinutes) {
         var stamp = new UnityScript.Lang.Array();
@@ -2996,7 +2995,7 @@ public class Global {
         nSeconds = nSeconds % 86400;
         System.Int32 nHours = UnityEngine.Mathf.FloorToInt((float)(nSeconds / 3600));
         nSeconds = nSeconds % 3600;
-        System.Int32 nMinutes = UnityEngine.Mathf.FloorToInt((float)(nSeconds / 60));
+        System.Int32 nMinutes = UnityEngine.Mathf.FloorToInt((float)(nSeconds / 60)) + (isJustMinutes ? (nDays * 24 + nHours) * 60 : 0);
         nSeconds = nSeconds % 60;
         if (!(isJustMinutes)) {
             if (nDays > 0) {
@@ -3046,8 +3045,9 @@ public class Global {
         return helper;
     }
     /// <summary>
-    /// Writes a flat JSON object. Values are cast with "as string", so a non-string value is
-    /// written as null. Keys come out in Hashtable order, which is not the insertion order.
+    /// Writes a flat JSON object. Each value is written as its JSON type, so numbers and booleans
+    /// that sjread gave stay numbers and booleans. Keys come out in Hashtable order, which is not
+    /// the insertion order.
     /// </summary>
     public static string sj(System.Collections.Hashtable ht) {
         var sb = new System.Text.StringBuilder();
@@ -3057,7 +3057,7 @@ public class Global {
         while (entries.MoveNext()) {
             var pair = (System.Collections.DictionaryEntry)entries.Current;
             writer.WritePropertyName(pair.Key as string);
-            writer.Write(pair.Value as string);
+            LitJson.JsonMapper.ToJson(pair.Value, writer);
         }
         writer.WriteObjectEnd();
         return sb.ToString();
@@ -3074,7 +3074,7 @@ public class Global {
         while (entries.MoveNext()) {
             var pair = (System.Collections.DictionaryEntry)entries.Current;
             writer.WritePropertyName(pair.Key as string);
-            writer.Write(pair.Value as string);
+            LitJson.JsonMapper.ToJson(pair.Value, writer);
         }
         writer.WriteObjectEnd();
         string data = sb.ToString();

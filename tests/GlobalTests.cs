@@ -109,7 +109,7 @@ public class GlobalTests {
     public void SecondsAreFormattedAsTwoDigitFields() {
         Xunit.Assert.Equal("01:02:05", Global.seconds2DHMS(3725, ":", false));
         Xunit.Assert.Equal("01:01:01:01", Global.seconds2DHMS(90061, ":", false));
-        Xunit.Assert.Equal("02:05", Global.seconds2DHMS(3725, ":", true));
+        Xunit.Assert.Equal("62:05", Global.seconds2DHMS(3725, ":", true));
     }
 
     [Xunit.Fact]
@@ -124,6 +124,9 @@ public class GlobalTests {
         Xunit.Assert.Equal("Ann", (both[0] as System.Collections.Hashtable)["name"]);
         Xunit.Assert.Equal("Bob", (both[1] as System.Collections.Hashtable)["name"]);
         Xunit.Assert.Equal(0, Global.sjread(string.Empty).length);
+        var numbers = Global.sjread("{\"level\":3,\"won\":true}")[0] as System.Collections.Hashtable;
+        Xunit.Assert.Equal(numbers, Global.sjread(Global.sj(numbers))[0] as System.Collections.Hashtable);
+        Xunit.Assert.Equal(numbers, Global.sjread(Global.sjplus(numbers))[0] as System.Collections.Hashtable);
     }
 
     [Xunit.Fact]

@@ -120,6 +120,7 @@ public class SceneObjectTests {
         Xunit.Assert.Equal((32f, 32f, false), (style.fixedWidth, style.fixedHeight, style.stretchWidth));
         Xunit.Assert.Same(icon, style.normal.background);
         Xunit.Assert.Same(style, Global.getCommonIconStyle("icon_tower", 32));
+        Xunit.Assert.Equal(64f, Global.getCommonIconStyle("icon_tower", 64).fixedWidth);
         UnityEngine.GUIStyle image = Global.getCommonImgStyle("img_map", 100, 50);
         Xunit.Assert.Equal((100f, 50f), (image.fixedWidth, image.fixedHeight));
     }
