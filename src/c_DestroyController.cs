@@ -13,9 +13,6 @@ public class c_DestroyController : UnityEngine.MonoBehaviour {
         if (!(Global._globalDestroyer_groups.ContainsKey(groupName))) {
             Global._globalDestroyer_groups.Add(groupName, new System.Collections.Hashtable());
         }
-        var group = Global._globalDestroyer_groups[groupName] as System.Collections.Hashtable;
-        if (!(group.ContainsKey(groupObject))) {
-            group.Add(groupObject, groupObject);
-        }
+        (Global._globalDestroyer_groups[groupName] as System.Collections.Hashtable)[groupObject] = groupObject;
     }
 }
