@@ -2533,10 +2533,10 @@ public class Global {
     /// example, 75 becomes 0.75.
     /// </summary>
     public static void _game_VolumeSound() {
-        _p_volumeGameSound("globalsound_s", _options_sound_volume / 100f * 1f);
+        _p_volumeGameSound("globalsound_s", _options_sound_volume / 100f);
     }
     public static void _game_VolumeMusic() {
-        _p_volumeGameSound("globalsound_m", _options_music_volume / 100f * 1f);
+        _p_volumeGameSound("globalsound_m", _options_music_volume / 100f);
     }
     /// <summary>
     /// Lowers music and sound to a third and remembers the previous values in the _orig fields. For
@@ -2547,10 +2547,10 @@ public class Global {
     public static void _game_makeAllSoundAndMusicSomeQuietForBigWaveSoundAndReturnItAgain() {
         _options_music_volume_orig = _options_music_volume;
         _options_sound_volume_orig = _options_sound_volume;
-        _options_music_volume = UnityEngine.Mathf.FloorToInt((float)(_options_music_volume / 3f));
-        _options_sound_volume = UnityEngine.Mathf.FloorToInt((float)(_options_sound_volume / 3f));
-        _p_volumeGameSound("globalsound_s", _options_sound_volume / 100f * 1f);
-        _p_volumeGameSound("globalsound_m", _options_music_volume / 100f * 1f);
+        _options_music_volume = UnityEngine.Mathf.FloorToInt(_options_music_volume / 3f);
+        _options_sound_volume = UnityEngine.Mathf.FloorToInt(_options_sound_volume / 3f);
+        _p_volumeGameSound("globalsound_s", _options_sound_volume / 100f);
+        _p_volumeGameSound("globalsound_m", _options_music_volume / 100f);
     }
     /// <summary>
     /// Restores the volumes saved by the quieting call and reapplies them to both groups.
@@ -2558,8 +2558,8 @@ public class Global {
     public static void _game_makeAllSoundAndMusicSomeQuietForBigWaveSoundAndReturnItAgain_OFF() {
         _options_music_volume = _options_music_volume_orig;
         _options_sound_volume = _options_sound_volume_orig;
-        _p_volumeGameSound("globalsound_s", _options_sound_volume / 100f * 1f);
-        _p_volumeGameSound("globalsound_m", _options_music_volume / 100f * 1f);
+        _p_volumeGameSound("globalsound_s", _options_sound_volume / 100f);
+        _p_volumeGameSound("globalsound_m", _options_music_volume / 100f);
     }
     /// <summary>
     /// The ambient source belongs to the sound group even though it is not stored in
@@ -2630,8 +2630,8 @@ public class Global {
     public static System.Collections.IEnumerator _p_FadeAudio_destroy(float timer, string fadeType, UnityEngine.GameObject someobj) {
         if (someobj != null) {
             // Both fade targets come from the music volume, whatever sound the object plays.
-            float _start = fadeType == "FadeIn" ? 0 : (_options_music_volume / 100f * 1f);
-            float _end = fadeType == "FadeIn" ? (_options_music_volume / 100f * 1f) : 0;
+            float _start = fadeType == "FadeIn" ? 0 : (_options_music_volume / 100f);
+            float _end = fadeType == "FadeIn" ? (_options_music_volume / 100f) : 0;
             float i = 0;
             float step = 1f / timer;
             while (i <= 1f) {
@@ -2649,8 +2649,8 @@ public class Global {
     /// </summary>
     public static System.Collections.IEnumerator _p_FadeAudio(float timer, string fadeType, UnityEngine.GameObject someobj) {
         if (someobj != null) {
-            float _start = fadeType == "FadeIn" ? 0 : (_options_music_volume / 100f * 1f);
-            float _end = fadeType == "FadeIn" ? (_options_music_volume / 100f * 1f) : 0;
+            float _start = fadeType == "FadeIn" ? 0 : (_options_music_volume / 100f);
+            float _end = fadeType == "FadeIn" ? (_options_music_volume / 100f) : 0;
             float i = 0;
             float step = 1f / timer;
             while (i <= 1f) {
@@ -2676,7 +2676,7 @@ public class Global {
         // Sounds started while sound is off are created muted, so toggling sound back on through
         // the group can unmute them.
         if (!(_isSoundOn)) (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).mute = true;
-        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).volume = whatsound == "sound_ui_bigwave" ? _options_sound_volume_orig / 100f * 1f : _options_sound_volume / 100f * 1f;
+        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).volume = whatsound == "sound_ui_bigwave" ? _options_sound_volume_orig / 100f : _options_sound_volume / 100f;
         (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Stop();
         (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Play();
         // Adds the sound to the "globalsound_s" group through globalBus, so later mute and volume
@@ -2698,7 +2698,7 @@ public class Global {
         _spreSound.transform.localPosition = UnityEngine.Vector3.zero;
         (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).clip = gass.Load(whatsound) as UnityEngine.AudioClip;
         if (!(_isSoundOn)) (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).mute = true;
-        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).volume = _options_sound_volume / 100f * 1f;
+        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).volume = _options_sound_volume / 100f;
         (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Stop();
         (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Play();
         globalBus.SendMessage("c_DestroyController_command_ADD_to_GROUP", new UnityScript.Lang.Array(new object[] {
@@ -2777,7 +2777,7 @@ public class Global {
     /// negative percent reduces the number.
     /// </summary>
     public static float addPercentOfNumber(float num, float percent) {
-        return num + num * percent * 1f / 100f;
+        return num + num * percent / 100f;
     }
     /// <summary>
     /// When at least one drummer is alive, adds _drummerDamagePercentBonus percent. The bonus is
@@ -2788,7 +2788,7 @@ public class Global {
         if (_drummersLive.length <= 0) {
             return damage;
         } else {
-            return ((int)(damage + damage * _drummerDamagePercentBonus * 1f / 100));
+            return ((int)(damage + damage * _drummerDamagePercentBonus / 100));
         }
     }
     /// <summary>
@@ -2799,7 +2799,7 @@ public class Global {
         if (!(_isSpellMagicbarrier)) {
             return damage;
         } else {
-            return ((int)(damage - damage * _absorbDamagePercent_spellmagicbarrier * 1f / 100));
+            return ((int)(damage - damage * _absorbDamagePercent_spellmagicbarrier / 100));
         }
     }
     /// <summary>
@@ -2810,7 +2810,7 @@ public class Global {
         if (!(_isSpellCalltoarms)) {
             return damage;
         } else {
-            return ((int)(damage + damage * _increaseDamagePercent_spellcalltoarms * 1f / 100));
+            return ((int)(damage + damage * _increaseDamagePercent_spellcalltoarms / 100));
         }
     }
     public static UnityEngine.GameObject testDrawTileUnderNpc(int rr, int cc) {
@@ -2823,7 +2823,7 @@ public class Global {
     /// shifts x by 2, half a tile.
     /// </summary>
     public static int getCellByVector3(UnityEngine.Vector3 pos, bool isOffset) {
-        return (UnityEngine.Mathf.FloorToInt((float)(9 - (pos.x - 7 + (isOffset ? 2 : 0)) / (48 / 12))));
+        return UnityEngine.Mathf.FloorToInt(9 - (pos.x - 7 + (isOffset ? 2 : 0)) / (48 / 12));
     }
     /// <summary>
     /// Converts a world z into a battlefield row. 60 / 12 = 5 and 48 / 12 = 4. For a tile at row r,
@@ -2831,14 +2831,14 @@ public class Global {
     /// 4. isOffset shifts z by half a tile.
     /// </summary>
     public static int getRowByVector3(UnityEngine.Vector3 pos, bool isOffset) {
-        return (UnityEngine.Mathf.FloorToInt((float)(5 - (pos.z - (60 / 12) + (isOffset ? 2 : 0)) / (48 / 12))));
+        return UnityEngine.Mathf.FloorToInt(5 - (pos.z - (60 / 12) + (isOffset ? 2 : 0)) / (48 / 12));
     }
     /// <summary>
     /// Gives the world position where row r starts: x = 48, z = 23 - 4r. For example, row 2 gives
     /// (48, 0, 15).
     /// </summary>
     public static UnityEngine.Vector3 getStartVector3OfRow(int r) {
-        return new UnityEngine.Vector3((float)((48 / 12) * 12), 0, (float)(23 - r * (48 / 12)));
+        return new UnityEngine.Vector3((48 / 12) * 12, 0, 23 - r * (48 / 12));
     }
     /// <summary>
     /// Gives the centre of tile (r, c): x = 41 - 4c, z = 23 - 4r. For example, tile (1, 3) gives
@@ -2846,7 +2846,7 @@ public class Global {
     /// offset yields c and r again.
     /// </summary>
     public static UnityEngine.Vector3 getVector3OfTileByRowCol(int r, int c, bool isOffsetR, bool isOffsetC) {
-        return new UnityEngine.Vector3((float)((48 / 12) * 12 - 7 - c * (48 / 12)), 0, (float)(23 - r * (48 / 12)));
+        return new UnityEngine.Vector3((48 / 12) * 12 - 7 - c * (48 / 12), 0, 23 - r * (48 / 12));
     }
     /// <summary>
     /// Returns false when the point lies over one of three global-map controls. These are a 40x120
@@ -2928,8 +2928,8 @@ public class Global {
         System.Collections.IEnumerator children = root.GetEnumerator();
         while (children.MoveNext()) {
             UnityEngine.Transform c = (UnityEngine.Transform)children.Current;
-            if (findObjName == ((UnityEngine.Object)(c)).name) {
-                return ((c).gameObject);
+            if (findObjName == c.name) {
+                return c.gameObject;
             }
             var _gameObject = TraverseHierarchy(c, findObjName);
             if (_gameObject != null) {
@@ -2946,8 +2946,8 @@ public class Global {
         System.Collections.IEnumerator children = root.GetEnumerator();
         while (children.MoveNext()) {
             UnityEngine.Transform c = (UnityEngine.Transform)children.Current;
-            if ((((UnityEngine.Object)(c)) != null && ((UnityEngine.Object)((c).gameObject)) != null)) {
-                var _emitter = ((c).gameObject).GetComponent(typeof(UnityEngine.ParticleEmitter)) as UnityEngine.ParticleEmitter;
+            if (c != null && c.gameObject != null) {
+                var _emitter = c.gameObject.GetComponent(typeof(UnityEngine.ParticleEmitter)) as UnityEngine.ParticleEmitter;
                 if (_emitter != null) {
                     _emitter.emit = false;
                 }
@@ -2969,7 +2969,6 @@ public class Global {
     /// its position is read before the null check.
     /// </summary>
     public static void AnimationDeathWaiterDestroyer(UnityEngine.GameObject someObj, float dtime) {
-        UnityEngine.GameObject target = someObj;
         System.Collections.Hashtable moveArgs = new Boo.Lang.Hash();
         moveArgs.Add("x", someObj.transform.position.x);
         moveArgs.Add("y", someObj.transform.position.y - 6);
@@ -2977,7 +2976,7 @@ public class Global {
         moveArgs.Add("time", dtime);
         moveArgs.Add("delay", 0);
         moveArgs.Add("easetype", "linear");
-        iTween.MoveTo(target, moveArgs);
+        iTween.MoveTo(someObj, moveArgs);
         if (someObj != null) {
             UnityEngine.Object.Destroy(someObj, (dtime + 1));
         }
@@ -2989,13 +2988,12 @@ public class Global {
     /// </summary>
     public static string seconds2DHMS(int nSeconds, string sep, bool isJustMinutes) {
         var stamp = new UnityScript.Lang.Array();
-        // nSeconds / 86400 is already integer division, so FloorToInt only converts the type.
         // Negative input truncates toward zero and yields "0-"-style fields.
-        System.Int32 nDays = UnityEngine.Mathf.FloorToInt((float)(nSeconds / 86400));
+        System.Int32 nDays = nSeconds / 86400;
         nSeconds = nSeconds % 86400;
-        System.Int32 nHours = UnityEngine.Mathf.FloorToInt((float)(nSeconds / 3600));
+        System.Int32 nHours = nSeconds / 3600;
         nSeconds = nSeconds % 3600;
-        System.Int32 nMinutes = UnityEngine.Mathf.FloorToInt((float)(nSeconds / 60)) + (isJustMinutes ? (nDays * 24 + nHours) * 60 : 0);
+        System.Int32 nMinutes = nSeconds / 60 + (isJustMinutes ? (nDays * 24 + nHours) * 60 : 0);
         nSeconds = nSeconds % 60;
         if (!(isJustMinutes)) {
             if (nDays > 0) {
@@ -3037,8 +3035,8 @@ public class Global {
         // Frame to cell: for example, frame 5 with 4 columns gives row 1, column 1. The whole
         // sheet is drawn shifted by -col * r.width and -row * r.height inside a group clipped to
         // r, so each cell must be exactly r's size.
-        int row = UnityEngine.Mathf.FloorToInt((float)(helper.x)) / cols;
-        int col = UnityEngine.Mathf.FloorToInt((float)(helper.x)) - row * cols;
+        int row = UnityEngine.Mathf.FloorToInt(helper.x) / cols;
+        int col = UnityEngine.Mathf.FloorToInt(helper.x) - row * cols;
         UnityEngine.GUI.BeginGroup(r);
         UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(-col * r.width, -row * r.height, img.width, img.height), img);
         UnityEngine.GUI.EndGroup();
@@ -3077,8 +3075,7 @@ public class Global {
             LitJson.JsonMapper.ToJson(pair.Value, writer);
         }
         writer.WriteObjectEnd();
-        string data = sb.ToString();
-        return "[" + data + "]";
+        return "[" + sb.ToString() + "]";
     }
     /// <summary>
     /// Reads JSON into one Hashtable per object, in the order the objects close. It expects flat
@@ -3087,8 +3084,7 @@ public class Global {
     /// </summary>
     public static UnityScript.Lang.Array sjread(string str) {
         var hashes = new UnityScript.Lang.Array();
-        var jsonData = str;
-        var reader = new LitJson.JsonReader(jsonData);
+        var reader = new LitJson.JsonReader(str);
         var lastValue = new System.Collections.Hashtable();
         while (reader.Read()) {
             if (reader.Token == LitJson.JsonToken.ObjectEnd) {
@@ -3098,7 +3094,7 @@ public class Global {
                 System.Collections.IEnumerator entries = lastValue.GetEnumerator();
                 while (entries.MoveNext()) {
                     var kvp = ((System.Collections.DictionaryEntry)entries.Current);
-                    createHashTable[(object)(kvp).Key] = (object)(kvp).Value;
+                    createHashTable[kvp.Key] = kvp.Value;
                 }
                 hashes.Push(createHashTable);
                 lastValue.Clear();
@@ -3177,7 +3173,7 @@ public class Global {
     /// exactly; any other input returns some truncated root.
     /// </summary>
     public static int _uncryptLevel(int crypt) {
-        return ((int)UnityEngine.Mathf.Sqrt((float)((crypt - 4) / 2 - 5)));
+        return (int)UnityEngine.Mathf.Sqrt((crypt - 4) / 2 - 5);
     }
     /// <summary>
     /// The signature mixes in SystemInfo.deviceUniqueIdentifier, so a value signed on one device
