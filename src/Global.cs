@@ -2669,21 +2669,21 @@ public class Global {
         if (whatsound == string.Empty) return;
         // Every sound is a new instance of the "sound_2d" prefab from the gass bundle, with the
         // clip loaded by name from the same bundle.
-        var _spreSound = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(gass.Load("sound_2d"), _walkerCamera.transform.position, UnityEngine.Quaternion.identity);
-        _spreSound.transform.parent = _walkerCamera.transform;
-        _spreSound.transform.localPosition = UnityEngine.Vector3.zero;
-        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).clip = gass.Load(whatsound) as UnityEngine.AudioClip;
+        var _soundObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(gass.Load("sound_2d"), _walkerCamera.transform.position, UnityEngine.Quaternion.identity);
+        _soundObject.transform.parent = _walkerCamera.transform;
+        _soundObject.transform.localPosition = UnityEngine.Vector3.zero;
+        (_soundObject.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).clip = gass.Load(whatsound) as UnityEngine.AudioClip;
         // Sounds started while sound is off are created muted, so toggling sound back on through
         // the group can unmute them.
-        if (!(_isSoundOn)) (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).mute = true;
-        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).volume = whatsound == "sound_ui_bigwave" ? _options_sound_volume_orig / 100f : _options_sound_volume / 100f;
-        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Stop();
-        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Play();
+        if (!(_isSoundOn)) (_soundObject.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).mute = true;
+        (_soundObject.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).volume = whatsound == "sound_ui_bigwave" ? _options_sound_volume_orig / 100f : _options_sound_volume / 100f;
+        (_soundObject.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Stop();
+        (_soundObject.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Play();
         // Adds the sound to the "globalsound_s" group through globalBus, so later mute and volume
         // changes reach it.
         globalBus.SendMessage("c_DestroyController_command_ADD_to_GROUP", new UnityScript.Lang.Array(new object[] {
             "globalsound_s",
-            _spreSound
+            _soundObject
         }));
     }
     /// <summary>
@@ -2693,17 +2693,17 @@ public class Global {
     public static void _playSound(UnityEngine.GameObject obj, string whatsound) {
         if (obj == null) return;
         if (whatsound == string.Empty) return;
-        var _spreSound = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(gass.Load("sound_2d"), obj.transform.position, UnityEngine.Quaternion.identity);
-        _spreSound.transform.parent = obj.transform;
-        _spreSound.transform.localPosition = UnityEngine.Vector3.zero;
-        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).clip = gass.Load(whatsound) as UnityEngine.AudioClip;
-        if (!(_isSoundOn)) (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).mute = true;
-        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).volume = _options_sound_volume / 100f;
-        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Stop();
-        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Play();
+        var _soundObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(gass.Load("sound_2d"), obj.transform.position, UnityEngine.Quaternion.identity);
+        _soundObject.transform.parent = obj.transform;
+        _soundObject.transform.localPosition = UnityEngine.Vector3.zero;
+        (_soundObject.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).clip = gass.Load(whatsound) as UnityEngine.AudioClip;
+        if (!(_isSoundOn)) (_soundObject.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).mute = true;
+        (_soundObject.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).volume = _options_sound_volume / 100f;
+        (_soundObject.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Stop();
+        (_soundObject.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Play();
         globalBus.SendMessage("c_DestroyController_command_ADD_to_GROUP", new UnityScript.Lang.Array(new object[] {
             "globalsound_s",
-            _spreSound
+            _soundObject
         }));
     }
     /// <summary>
@@ -2716,19 +2716,19 @@ public class Global {
         // Old tracks are taken out before the new object exists and before it joins the music
         // group. So the new track never falls into the fade-out that _p_musicTakeSingle starts.
         _p_musicTakeSingle();
-        var _spreSound = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(gass.Load("sound_2d"), _walkerCamera.transform.position, UnityEngine.Quaternion.identity);
-        _spreSound.transform.parent = _walkerCamera.transform;
-        _spreSound.transform.localPosition = UnityEngine.Vector3.zero;
-        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).clip = gass.Load(whatsound) as UnityEngine.AudioClip;
-        if (!(_isMusicOn)) (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).mute = true;
-        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Stop();
-        (_spreSound.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Play();
-        (globalBus.GetComponent(typeof(c_DestroyController)) as c_DestroyController).StartCoroutine(_p_FadeAudio(4, "FadeIn", _spreSound));
+        var _soundObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(gass.Load("sound_2d"), _walkerCamera.transform.position, UnityEngine.Quaternion.identity);
+        _soundObject.transform.parent = _walkerCamera.transform;
+        _soundObject.transform.localPosition = UnityEngine.Vector3.zero;
+        (_soundObject.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).clip = gass.Load(whatsound) as UnityEngine.AudioClip;
+        if (!(_isMusicOn)) (_soundObject.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).mute = true;
+        (_soundObject.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Stop();
+        (_soundObject.GetComponent(typeof(UnityEngine.AudioSource)) as UnityEngine.AudioSource).Play();
+        (globalBus.GetComponent(typeof(c_DestroyController)) as c_DestroyController).StartCoroutine(_p_FadeAudio(4, "FadeIn", _soundObject));
         // Registering the object in "globalsound_m" is what lets later mute, volume and
         // single-track calls reach it.
         globalBus.SendMessage("c_DestroyController_command_ADD_to_GROUP", new UnityScript.Lang.Array(new object[] {
             "globalsound_m",
-            _spreSound
+            _soundObject
         }));
     }
     /// <summary>
@@ -3140,8 +3140,8 @@ public class Global {
     /// Disables every Renderer on the object and its children. Colliders and scripts keep running.
     /// </summary>
     public static void setGameObjectInvisible(UnityEngine.GameObject one) {
-        var allChildObjetct = one.GetComponentsInChildren(typeof(UnityEngine.Renderer));
-        System.Collections.IEnumerator renderers = allChildObjetct.GetEnumerator();
+        var childRenderers = one.GetComponentsInChildren(typeof(UnityEngine.Renderer));
+        System.Collections.IEnumerator renderers = childRenderers.GetEnumerator();
         while (renderers.MoveNext()) {
             var p = (UnityEngine.Renderer)renderers.Current;
             p.enabled = false;
@@ -3152,8 +3152,8 @@ public class Global {
     /// setGameObjectInvisible.
     /// </summary>
     public static void setGameObjectVisible(UnityEngine.GameObject one) {
-        var allChildObjetct = one.GetComponentsInChildren(typeof(UnityEngine.Renderer));
-        System.Collections.IEnumerator renderers = allChildObjetct.GetEnumerator();
+        var childRenderers = one.GetComponentsInChildren(typeof(UnityEngine.Renderer));
+        System.Collections.IEnumerator renderers = childRenderers.GetEnumerator();
         while (renderers.MoveNext()) {
             var p = (UnityEngine.Renderer)renderers.Current;
             p.enabled = true;
