@@ -2507,7 +2507,7 @@ public class Global {
     /// config.ut has to split on "|" in this order.
     /// </summary>
     public static void _saveGlobalOptions(int musicvolume, int soundvolume) {
-        string _wtext = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(!(_options_is_fullscreen) ? "0" : "1", "|"), musicvolume.ToString()), "|"), soundvolume.ToString()), "|"), !(_options_is_gamecursor) ? "0" : "1");
+        string _wtext = (!(_options_is_fullscreen) ? "0" : "1") + "|" + musicvolume.ToString() + "|" + soundvolume.ToString() + "|" + (!(_options_is_gamecursor) ? "0" : "1");
         Persist.writeStringToFilePersistJust(_wtext, "config.ut");
     }
     /// <summary>
@@ -2997,12 +2997,12 @@ public class Global {
         nSeconds = nSeconds % 60;
         if (!(isJustMinutes)) {
             if (nDays > 0) {
-                stamp.Push(nDays >= 10 ? nDays.ToString() : Boo.Lang.Runtime.RuntimeServices.op_Addition("0", nDays.ToString()));
+                stamp.Push(nDays >= 10 ? nDays.ToString() : "0" + nDays.ToString());
             }
-            stamp.Push(nHours >= 10 ? nHours.ToString() : Boo.Lang.Runtime.RuntimeServices.op_Addition("0", nHours.ToString()));
+            stamp.Push(nHours >= 10 ? nHours.ToString() : "0" + nHours.ToString());
         }
-        stamp.Push(nMinutes >= 10 ? nMinutes.ToString() : Boo.Lang.Runtime.RuntimeServices.op_Addition("0", nMinutes.ToString()));
-        stamp.Push(nSeconds >= 10 ? nSeconds.ToString() : Boo.Lang.Runtime.RuntimeServices.op_Addition("0", nSeconds.ToString()));
+        stamp.Push(nMinutes >= 10 ? nMinutes.ToString() : "0" + nMinutes.ToString());
+        stamp.Push(nSeconds >= 10 ? nSeconds.ToString() : "0" + nSeconds.ToString());
         return stamp.Join(sep);
     }
     /// <summary>
@@ -3185,17 +3185,17 @@ public class Global {
     }
     public static void _generateSecuritySignings(string somekey, string somevalue) {
         string calculateHash = _calculateSecuritySigning(somekey, somevalue);
-        if (_security_hash.ContainsKey(Boo.Lang.Runtime.RuntimeServices.op_Addition(somekey, "@hash")))
-            _security_hash[Boo.Lang.Runtime.RuntimeServices.op_Addition(somekey, "@hash")] = calculateHash;
+        if (_security_hash.ContainsKey(somekey + "@hash"))
+            _security_hash[somekey + "@hash"] = calculateHash;
         else
-            _security_hash.Add(Boo.Lang.Runtime.RuntimeServices.op_Addition(somekey, "@hash"), calculateHash);
+            _security_hash.Add(somekey + "@hash", calculateHash);
     }
     /// <summary>
     /// Returns an empty string when the key was never signed, and callers compare against that.
     /// </summary>
     public static string _getSecuritySigning(string somekey) {
-        if (_security_hash.ContainsKey(Boo.Lang.Runtime.RuntimeServices.op_Addition(somekey, "@hash"))) {
-            return _security_hash[Boo.Lang.Runtime.RuntimeServices.op_Addition(somekey, "@hash")] as System.String;
+        if (_security_hash.ContainsKey(somekey + "@hash")) {
+            return _security_hash[somekey + "@hash"] as System.String;
         }
         return string.Empty;
     }

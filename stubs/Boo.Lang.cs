@@ -18,12 +18,6 @@ namespace Boo.Lang.Runtime {
     /// </summary>
     public static class RuntimeServices {
         /// <summary>
-        /// String concatenation, as the + of two strings.
-        /// </summary>
-        public static string op_Addition(string lhs, string rhs) {
-            return lhs + rhs;
-        }
-        /// <summary>
         /// Loose equality: two nulls are equal, numbers are compared by value whatever their types
         /// (1 equals 1.0), and anything else by Equals.
         /// </summary>
